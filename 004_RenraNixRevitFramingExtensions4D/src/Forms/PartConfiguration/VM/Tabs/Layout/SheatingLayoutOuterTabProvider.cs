@@ -1,0 +1,35 @@
+using System.Xml.Serialization;
+using RenraNix.Revit.FramingExtensions4D.Classes.Utils;
+
+namespace RenraNix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Layout {
+    public class SheatingLayoutOuterTabProvider : MouseMoveChangeImageTabBase {
+        #region Constructors
+
+        /// <summary>
+        /// Same tag as the inner variant. Only the caption and the Tab2 image differ.
+        /// </summary>
+        public SheatingLayoutOuterTabProvider() {
+            TAG = "SheathingLayoutTab";
+
+            DisplayName = FramingLocalizationUtils.GetString("globalCaptionOuterSheating", "");
+
+            BaseImagePath = @"pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\Images\Tabs\SheathingLayout\";
+            BaseImageName = "Sheathing_LayoutTree_Tab2";
+        
+            // Must come after the path and name are set.
+            SetDefaultImages();
+        }
+
+        #endregion
+
+        #region Image 
+
+        public void RefreshTabImages(SheathingConfigurationVM settings)
+        {
+
+        }
+
+
+        #endregion
+    }
+}
