@@ -1,0 +1,5 @@
+namespace RenraNix.GeometryAnalyzer.GeometryParsers.BeamParsers.Interfaces;
+
+public interface IParsedElement
+{
+}

@@ -1,0 +1,5 @@
+namespace RenraNix.GeometryAnalyzer.Models;
+
+public class CutInfo
+{
+}
