@@ -1,4 +1,3 @@
-using Ac.Mui;
 using Ac.Products;
 using RenraNix.ProgressBar;
 using RenraNix.Utilities.WebUtils;
