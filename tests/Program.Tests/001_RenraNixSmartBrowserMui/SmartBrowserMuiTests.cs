@@ -1,0 +1,75 @@
+using System.Reflection;
+using System.Windows.Forms;
+using Ac.Mui;
+using RenraNix.SmartBrowser.Mui;
+using Xunit;
+
+namespace Program.Tests.SmartBrowser
+{
+    public class SmartBrowserMuiTests
+    {
+        private static readonly Assembly Tests = typeof(SmartBrowserMuiTests).Assembly;
+
+        private class SettingsForm : Form
+        {
+            public readonly Label Caption = new Label { Text = "captionSettings" };
+            public readonly Label Plain = new Label { Text = "Walls" };
+
+            public SettingsForm()
+            {
+                Text = "captionSettings";
+                var panel = new Panel();
+                panel.Controls.Add(Caption);
+                panel.Controls.Add(Plain);
+                Controls.Add(panel);
+            }
+        }
+
+        [Fact]
+        public void GetString_ReadsTheLibrarysOwnTranslationsNotTheCallers()
+        {
+            // The test assembly translates captionSettings; the library does not.
+            Assert.Equal("fallback", SmartBrowserMui.GetString("captionSettings", "fallback"));
+            Assert.Equal("", SmartBrowserMui.GetString("captionSettings"));
+        }
+
+        [Fact]
+        public void GetStringWithArguments_FormatsTheCallersTranslation()
+        {
+            Assert.Equal("3 walls in Level 1",
+                SmartBrowserMui.GetString("labelWallCount", new object[] { 3, "Level 1" }));
+        }
+
+        [Fact]
+        public void SetControlsText_TranslatesTheFormAndItsNestedControls()
+        {
+            using (var form = new SettingsForm())
+            {
+                SmartBrowserMui.SetControlsText(form);
+
+                Assert.Equal("Settings", form.Text);
+                Assert.Equal("Settings", form.Caption.Text);
+                Assert.Equal("Walls", form.Plain.Text);
+            }
+        }
+
+        [Fact]
+        public void Localization_FindsATranslationElseTheDefault()
+        {
+            Assert.Equal("Settings", Localization.GetString("captionSettings"));
+            Assert.Equal("unknownCode", Localization.GetString("unknownCode"));
+            Assert.Equal("Settings", Localization.GetString(assembly: Tests, mlCode: "captionSettings",
+                defaultValue: "x", context: default, excludeMlCode: default, simple: default));
+            Assert.Equal("x", Localization.GetString(assembly: Tests, mlCode: "unknownCode",
+                defaultValue: "x", context: default, excludeMlCode: default, simple: default));
+        }
+
+        [Fact]
+        public void Localization_FormatsArgumentsIntoTheDefaultOfAnUnknownCode()
+        {
+            Assert.Equal("Level 2", Localization.GetString(assembly: Tests, name: "unknownCode",
+                arguments: new object[] { 2 }, parameterName: default, defaultValue: "Level {0}",
+                parameterAttribute: default, simple: default));
+        }
+    }
+}
