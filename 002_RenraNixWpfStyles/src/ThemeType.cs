@@ -1,0 +1,10 @@
+namespace RenraNix.Wpf.Styles;
+
+/// <summary>
+/// The themes a user can choose.
+/// </summary>
+internal enum ThemeType
+{
+    Light,
+    Dark
+}
