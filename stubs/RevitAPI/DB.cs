@@ -1,7 +1,10 @@
 // Stand-in for the host's API (Autodesk.Revit.DB): not the host's code, only the members this
 // project calls, doing the plain work its callers rely on.
 using System;
+using System.Collections.Generic;
+using System.Drawing;
 using System.Globalization;
+using System.Linq;
 
 namespace Autodesk.Revit.DB
 {
@@ -35,17 +38,98 @@ namespace Autodesk.Revit.DB
 
     public class Element
     {
-        public Element(ElementId id)
+        private readonly Dictionary<string, Parameter> _parameters;
+
+        /// <summary>The element carries a text parameter for each name given.</summary>
+        public Element(ElementId id, params string[] parameterNames)
         {
             Id = id;
+            _parameters = parameterNames.ToDictionary(name => name, name => new Parameter());
         }
 
         public ElementId Id { get; }
+
+        /// <summary>The parameter of that name, or null when the element has none.</summary>
+        public Parameter LookupParameter(string name)
+        {
+            return _parameters.TryGetValue(name, out Parameter parameter) ? parameter : null;
+        }
+    }
+
+    public class Parameter
+    {
+        private string _value;
+
+        public bool Set(string value)
+        {
+            _value = value;
+            return true;
+        }
+
+        public string AsString() => _value;
     }
 
     public class ElementType : Element
     {
         public ElementType(ElementId id) : base(id) { }
+
+        /// <summary>The host renders the type's preview; here it is a blank image of the size asked for.</summary>
+        public Bitmap GetPreviewImage(Size pixelSize) => new Bitmap(pixelSize.Width, pixelSize.Height);
+    }
+
+    public class HostObjAttributes : ElementType
+    {
+        public HostObjAttributes(ElementId id) : base(id) { }
+    }
+
+    public enum WallKind
+    {
+        Curtain
+    }
+
+    public class WallType : HostObjAttributes
+    {
+        public WallType(ElementId id, WallKind kind) : base(id)
+        {
+            Kind = kind;
+        }
+
+        public WallKind Kind { get; }
+    }
+
+    /// <summary>A model's document: here only the views made in it.</summary>
+    public class Document
+    {
+        internal readonly List<View> Views = new List<View>();
+    }
+
+    public class View : Element
+    {
+        private string _name;
+
+        /// <summary>Makes a view named name in the document; the name must be free there.</summary>
+        public View(Document document, string name) : base(new ElementId(document.Views.Count + 1))
+        {
+            Document = document;
+            Name = name;
+            document.Views.Add(this);
+        }
+
+        public Document Document { get; }
+
+        /// <summary>View names are unique in their document: a name another view has throws.</summary>
+        public string Name
+        {
+            get { return _name; }
+            set
+            {
+                if (Document.Views.Any(view => view != this && view.Name == value))
+                {
+                    throw new ArgumentException("The name \"" + value + "\" is already in use.", nameof(value));
+                }
+                _name = value;
+            }
+        }
     }
 
     public class FamilySymbol : ElementType
@@ -88,5 +172,15 @@ namespace Autodesk.Revit.DB
         private Line(XYZ start, XYZ end) : base(start, end) { }
 
         public static Line CreateBound(XYZ endpoint1, XYZ endpoint2) => new Line(endpoint1, endpoint2);
+    }
+}
+
+namespace Autodesk.Revit.DB.Structure
+{
+    /// <summary>Numbered as the host numbers its material kinds.</summary>
+    public enum StructuralMaterialType
+    {
+        Steel = 1,
+        Wood = 4
     }
 }

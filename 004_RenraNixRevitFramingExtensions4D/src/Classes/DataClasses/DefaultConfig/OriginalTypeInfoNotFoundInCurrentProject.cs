@@ -1,5 +1,4 @@
 using RenraNix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.OpeningModel;
-using RenraNix.Revit.FramingExtensions4D.Classes.DataClasses.SimpleElementData;
 using Autodesk.Revit.DB;
 using RenraNix.Revit.FramingExtensions4D.Classes.DataClasses.FramingComponentInfo;
 using System.Xml.XPath;

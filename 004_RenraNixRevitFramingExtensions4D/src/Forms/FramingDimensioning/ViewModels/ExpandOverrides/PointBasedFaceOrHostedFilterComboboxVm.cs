@@ -1,8 +1,7 @@
 using System.Windows;
 using RenraNix.CommonControls.UI.DisplayModel;
 using RenraNix.Revit.FramingDimensioning.BusinessLogic.Model.Rule;
-using Ac.Mui.Services;
-using RenraNix.Common.Model;
+using Localization = Ac.Mui.Localization;
 using System.Collections.ObjectModel;
 
 namespace RenraNix.Revit.FramingExtensions4D.Forms.FramingDimensioning.ViewModels.ExpandOverrides

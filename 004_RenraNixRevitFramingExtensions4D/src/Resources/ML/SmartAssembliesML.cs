@@ -1,0 +1,13 @@
+namespace RenraNix.Revit.FramingExtensions4D.Resources.ML
+{
+    public static class SmartAssembliesML
+    {
+        /// <summary>
+        /// This library's translation of a smart assemblies code.
+        /// </summary>
+        public static string GetString(string mlCode)
+        {
+            return Ac.Mui.Localization.GetString(mlCode);
+        }
+    }
+}
