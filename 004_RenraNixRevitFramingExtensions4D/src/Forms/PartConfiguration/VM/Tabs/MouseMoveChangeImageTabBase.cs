@@ -4,7 +4,6 @@ using System.Xml.Serialization;
 using System.Windows.Input;
 using RenraNix.Revit.FramingExtensions4D.Forms.PartConfiguration.View;
 using RenraNix.CommonControls.UI.TreeConfiguration.Classes;
-using RenraNix.Repository;
 using RenraNix.Wpf.Extensions.Base;
 using RenraNix.Wpf.Extensions.EventsHandlers.WeakAction;
 
@@ -44,6 +43,10 @@ namespace RenraNix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs {
 
         public MouseMoveChangeImageTabBase(WeakAction<TreeViewTabProviderWithAddRemove> addTabAction, 
             WeakAction<TreeViewTabProviderWithAddRemove> removeTabAction) : base(addTabAction, removeTabAction) {
+
+        }
+
+        public MouseMoveChangeImageTabBase(WeakAction<TreeViewTabProviderWithAddRemove> addTabAction, WeakAction<TreeViewTabProviderWithAddRemove> removeTabAction, WeakFunc<bool> canAddTab, WeakFunc<bool> canRemoveTab) : base(addTabAction, removeTabAction, canAddTab, canRemoveTab) {
 
         }
 

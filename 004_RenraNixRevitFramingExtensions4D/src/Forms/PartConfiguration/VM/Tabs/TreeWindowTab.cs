@@ -1,6 +1,5 @@
 using System.Xml.Serialization;
 using RenraNix.CommonControls.UI.TreeConfiguration.Classes;
-using RenraNix.CommonControls.UI.TreeConfiguration.Interfaces;
 
 namespace RenraNix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs {
     /// <summary>

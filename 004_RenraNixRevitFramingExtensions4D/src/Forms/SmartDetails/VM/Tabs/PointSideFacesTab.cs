@@ -1,4 +1,5 @@
 using RenraNix.Revit.FramingExtensions4D.Classes.Utils;
+using RenraNix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs;
 using System;
 using System.Runtime.InteropServices;
 

@@ -1,12 +1,7 @@
 using System.Xml.Serialization;
 using RenraNix.CommonControls.UI.TreeConfiguration.Classes;
-using RenraNix.Repository;
-using RenraNix.Revit.FramingExtensions4D.Classes.Behaviors.Repository;
 using RenraNix.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;
 using RenraNix.Revit.FramingExtensions4D.Classes.Utils;
-using RenraNix.Revit.FramingExtensions4D.Forms.PartConfiguration.View.Fragments.Cnc;
-using RenraNix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc.Fragments;
-using MessageBoxEx;
 using Ac.Mui;
 
 namespace RenraNix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc {

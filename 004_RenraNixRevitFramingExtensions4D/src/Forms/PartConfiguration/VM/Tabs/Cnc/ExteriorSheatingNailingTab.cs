@@ -1,16 +1,8 @@
 using System.Xml.Serialization;
-using RenraNix.Base;
 using RenraNix.CommonControls.UI.TreeConfiguration.Classes;
-using RenraNix.Revit.FramingExtensions4D.Classes.Behaviors.PartDimensionsAndNailing;
-using RenraNix.Revit.FramingExtensions4D.Classes.Behaviors.Repository;
 using RenraNix.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;
 using RenraNix.Revit.FramingExtensions4D.Classes.Utils;
-using RenraNix.Revit.FramingExtensions4D.Forms.PartConfiguration.View.Fragments;
-using RenraNix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc.Fragments;
-using RenraNix.Repository;
-using MessageBoxEx;
 using Ac.Mui;
-using RenraNix.Revit.FramingExtensions4D.Forms.PartConfiguration.View.Fragments.Cnc;
 
 namespace RenraNix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc {
     /// <summary>

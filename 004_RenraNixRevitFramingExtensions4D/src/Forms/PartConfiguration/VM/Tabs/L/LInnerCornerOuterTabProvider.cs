@@ -1,7 +1,6 @@
 using System.Xml.Serialization;
 using RenraNix.Revit.FramingExtensions4D.Classes.Utils;
 using Ac.Mui;
-using RenraNix.Base;
 
 namespace RenraNix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.L {
     /// <summary>

@@ -1,5 +1,4 @@
 using System.Xml.Serialization;
-using RenraNix.Base;
 using RenraNix.Revit.FramingExtensions4D.Classes.Utils;
 using Ac.Mui;
 
