@@ -1,3 +1,4 @@
+using System.Collections.Concurrent;
 using System.Globalization;
 using System.Reflection;
 using System.Resources;
@@ -12,6 +13,11 @@ namespace Ac.Mui
     public static class Localization
     {
         private const string StringsResourceSuffix = ".Strings";
+
+        /// <summary>
+        /// Each assembly's translations, read once; null for an assembly without a Strings.resx.
+        /// </summary>
+        private static readonly ConcurrentDictionary<Assembly, ResourceManager> Translations = new ConcurrentDictionary<Assembly, ResourceManager>();
 
         /// <summary>
         /// The calling assembly's translation of the code, else the code itself.
@@ -68,13 +74,17 @@ namespace Ac.Mui
 
         private static string Translate(Assembly assembly, string mlCode)
         {
-            var baseName = assembly.GetName().Name + StringsResourceSuffix;
-            if (string.IsNullOrEmpty(mlCode) || assembly.GetManifestResourceInfo(baseName + ".resources") == null)
+            if (string.IsNullOrEmpty(mlCode))
             {
                 return null;
             }
 
-            return new ResourceManager(baseName, assembly).GetString(mlCode, CultureInfo.InvariantCulture);
+            var translations = Translations.GetOrAdd(assembly, a =>
+            {
+                var baseName = a.GetName().Name + StringsResourceSuffix;
+                return a.GetManifestResourceInfo(baseName + ".resources") == null ? null : new ResourceManager(baseName, a);
+            });
+            return translations?.GetString(mlCode, CultureInfo.InvariantCulture);
         }
     }
 }
