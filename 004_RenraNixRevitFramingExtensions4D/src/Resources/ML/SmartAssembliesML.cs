@@ -1,3 +1,5 @@
+using RenraNix.Revit.FramingExtensions4D.Classes.Utils;
+
 namespace RenraNix.Revit.FramingExtensions4D.Resources.ML
 {
     public static class SmartAssembliesML
@@ -7,7 +9,7 @@ namespace RenraNix.Revit.FramingExtensions4D.Resources.ML
         /// </summary>
         public static string GetString(string mlCode)
         {
-            return Ac.Mui.Localization.GetString(mlCode);
+            return FramingLocalizationUtils.GetString(mlCode);
         }
     }
 }
