@@ -37,6 +37,31 @@ namespace Program.Tests.FramingExtensions4D
         }
 
         [Fact]
+        public void SetViewName_ATakenNameWithoutRetries_KeepsTheOldNameAndLogsAnError()
+        {
+            new View(_document, "B-Roof");
+            var view = new View(_document, "Section 1");
+            AssemblyErrorLoger.Items.Clear();
+
+            Assert.False(_item.SetViewName(view, "Roof", "B-"));
+
+            Assert.Equal("Section 1", view.Name);
+            Assert.Equal("The view name \"B-Roof\" could not be set.", Assert.Single(AssemblyErrorLoger.Items).Message);
+        }
+
+        [Fact]
+        public void SetViewName_ATakenNameEndingInADigit_RetriesFromTheStrippedBase()
+        {
+            new View(_document, "S-Section 2");
+            new View(_document, "S-Section 21");
+            var view = new View(_document, "Plan 1");
+
+            Assert.False(_item.SetViewName(view, "Section 2", "S-", tryToSetOtherNameIfFailedToSetPassedOne: true, addErrorsToLog: false));
+
+            Assert.Equal("S-Section 1", view.Name);
+        }
+
+        [Fact]
         public void SetViewName_NoViewOrABlankName_ChangesNothingAndSucceeds()
         {
             var view = new View(_document, "Section 1");

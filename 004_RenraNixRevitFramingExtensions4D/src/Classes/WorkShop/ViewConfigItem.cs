@@ -62,15 +62,17 @@ namespace RenraNix.Revit.FramingExtensions4D.Classes.WorkShop
                             }
                             catch
                             {
-                                // When renaming throws, the next attempt uses the unstripped name
+                                // When renaming throws, the next attempt uses the stripped base
                                 // plus the counter, so "Plan" becomes "Plan1".
-                                newName = name + counter.ToString();
+                                newName = defaultName + counter.ToString();
                             }
                         }
                     }
                     else
                     {
-                        view.SetViewName(viewNamePrefix + name);
+                        // A taken name throws; the check below then reports it.
+                        try { view.SetViewName(viewNamePrefix + name); }
+                        catch { }
                     }
 
                     // Checks against the originally requested name, so an applied numbered
@@ -92,8 +94,8 @@ namespace RenraNix.Revit.FramingExtensions4D.Classes.WorkShop
             }
             catch { }
 
-            // Returns true when the view is null, prefix plus name is blank, or an exception is
-            // swallowed.
+            // Returns true when the view is null, prefix plus name is blank, the view took the
+            // name, or an exception outside renaming is swallowed.
             return true;
         }
 
