@@ -208,8 +208,8 @@ namespace RenraNix.Revit.FramingExtensions4D.Forms
 
                 _nogging2.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Bridging.png";
                 _nogging2.TAG = "Nogging";
+                _nogging2.PreviewResourceImage = "Bridging";
             }
-            _nogging2.PreviewResourceImage = "Bridging";
 
             if (ft != FrameHostType.WallFrame)
             {

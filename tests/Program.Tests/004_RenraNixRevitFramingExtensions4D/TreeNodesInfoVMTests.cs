@@ -51,7 +51,7 @@ namespace Program.Tests.FramingExtensions4D
         }
 
         [Fact]
-        public void WallFrame_KeepsTheDefaultsAndSteelSwapsNoggingForBridging()
+        public void WallAndWoodFloorFrames_KeepTheirPreviewsAndSteelSwapsNoggingForBridging()
         {
             var wood = new TreeNodesInfoVM(FrameHostType.WallFrame);
             Assert.Equal("Wall Framing", wood.WallFraming.DisplayName);
@@ -60,7 +60,9 @@ namespace Program.Tests.FramingExtensions4D
 
             var steel = new TreeNodesInfoVM(FrameHostType.WallFrame, StructuralMaterialType.Steel);
             Assert.Equal((Tree + "Bridging.png", "Bridging"), (steel.Nogging.ResourceImage, steel.Nogging.PreviewResourceImage));
-            Assert.Equal(Tree + "Bridging.png", steel.Nogging2.ResourceImage);
+            Assert.Equal((Tree + "Bridging.png", "Bridging"), (steel.Nogging2.ResourceImage, steel.Nogging2.PreviewResourceImage));
+
+            Assert.Equal("FloorBridging", new TreeNodesInfoVM(FrameHostType.FloorFrame).Nogging2.PreviewResourceImage);
         }
 
         [Fact]
