@@ -180,6 +180,7 @@ namespace Autodesk.Revit.DB.Structure
     /// <summary>Numbered as the host numbers its material kinds.</summary>
     public enum StructuralMaterialType
     {
+        Undefined = 0,
         Steel = 1,
         Wood = 4
     }

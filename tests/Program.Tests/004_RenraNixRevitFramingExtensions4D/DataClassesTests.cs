@@ -1,3 +1,4 @@
+using System.IO;
 using Ac.Revit.Framing4D.UI.ViewModels;
 using Autodesk.Revit.DB;
 using RenraNix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig;
@@ -6,6 +7,7 @@ using RenraNix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Openi
 using RenraNix.Revit.FramingExtensions4D.Classes.DataClasses.FramingComponentInfo.LayeredTypes;
 using RenraNix.Revit.FramingExtensions4D.Classes.Framing.Update;
 using RenraNix.Revit.FramingExtensions4D.Classes.Mark;
+using RenraNix.Utilities.SerializationUtils;
 using Xunit;
 
 namespace Program.Tests.FramingExtensions4D
@@ -13,7 +15,7 @@ namespace Program.Tests.FramingExtensions4D
     public class DataClassesTests
     {
         [Fact]
-        public void GetNone_IsNamedByTheNoneDescriptionWithGuidMinusOne()
+        public void GetNone_IsNamedByTheNoneDescriptionWithGuidMinusOneAndIsWrittenToXml()
         {
             var none = FrameConfigurationBase.GetNone();
 
@@ -21,6 +23,18 @@ namespace Program.Tests.FramingExtensions4D
             Assert.Equal("None", none.DisplayName);
             Assert.Equal("-1", none.Guid);
             Assert.Equal(ConfigurationType.NONE, none.Ct);
+
+            string file = Path.GetTempFileName();
+            try
+            {
+                Serializer.SerializeXml(none, file);
+                var read = (FrameConfigurationBase)Serializer.DeserializeXml(typeof(FrameConfigurationBase), file, false, false);
+                Assert.Equal(("None", "-1", ConfigurationType.NONE, none.StrMaterialType), (read.Name, read.Guid, read.Ct, read.StrMaterialType));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
             Assert.Equal("Wall 140", new FrameConfigurationBaseSmartWalls("Wall 140", "7", ConfigurationType.Wood, 4, 0.14).DisplayName);
         }
 
