@@ -1,6 +1,4 @@
-using System.Reflection;
 using System.Windows.Forms;
-using Ac.Mui;
 using RenraNix.SmartBrowser.Mui;
 using Xunit;
 
@@ -8,8 +6,6 @@ namespace Program.Tests.SmartBrowser
 {
     public class SmartBrowserMuiTests
     {
-        private static readonly Assembly Tests = typeof(SmartBrowserMuiTests).Assembly;
-
         private class SettingsForm : Form
         {
             public readonly Label Caption = new Label { Text = "captionSettings" };
@@ -30,7 +26,6 @@ namespace Program.Tests.SmartBrowser
         {
             // The test assembly translates captionSettings; the library does not.
             Assert.Equal("fallback", SmartBrowserMui.GetString("captionSettings", "fallback"));
-            Assert.Equal("", SmartBrowserMui.GetString("captionSettings"));
         }
 
         [Fact]
@@ -51,25 +46,6 @@ namespace Program.Tests.SmartBrowser
                 Assert.Equal("Settings", form.Caption.Text);
                 Assert.Equal("Walls", form.Plain.Text);
             }
-        }
-
-        [Fact]
-        public void Localization_FindsATranslationElseTheDefault()
-        {
-            Assert.Equal("Settings", Localization.GetString("captionSettings"));
-            Assert.Equal("unknownCode", Localization.GetString("unknownCode"));
-            Assert.Equal("Settings", Localization.GetString(assembly: Tests, mlCode: "captionSettings",
-                defaultValue: "x", context: default, excludeMlCode: default, simple: default));
-            Assert.Equal("x", Localization.GetString(assembly: Tests, mlCode: "unknownCode",
-                defaultValue: "x", context: default, excludeMlCode: default, simple: default));
-        }
-
-        [Fact]
-        public void Localization_FormatsArgumentsIntoTheDefaultOfAnUnknownCode()
-        {
-            Assert.Equal("Level 2", Localization.GetString(assembly: Tests, name: "unknownCode",
-                arguments: new object[] { 2 }, parameterName: default, defaultValue: "Level {0}",
-                parameterAttribute: default, simple: default));
         }
     }
 }

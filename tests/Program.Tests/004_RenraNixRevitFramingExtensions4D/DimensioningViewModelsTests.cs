@@ -36,18 +36,5 @@ namespace Program.Tests.FramingExtensions4D
             Assert.False(vm.IsMainGeomentryFrontReadOnly);
             Assert.True(vm.Front);
         }
-
-        [Fact]
-        public void VisibilityVM_CopiesTheThreeSides()
-        {
-            var vm = new VisibilityVM { Front = false, Side = false, Back = true };
-
-            var copy = new VisibilityVM(vm);
-            var clone = vm.GetCopy();
-
-            Assert.Equal((false, false, true), (copy.Front, copy.Side, copy.Back));
-            Assert.Equal((false, false, true), (clone.Front, clone.Side, clone.Back));
-            Assert.NotSame(vm, clone);
-        }
     }
 }

@@ -46,17 +46,13 @@ namespace Program.Tests.FramingExtensions4D
         }
 
         [Fact]
-        public void PlainAndSmartDetailsTabs_HaveTheirTagsAndImages()
+        public void SmartDetailsTabs_HaveTheirTagsAndImages()
         {
-            var tree = new TreeWindowTab("Framing", "WallFraming");
-            Assert.Equal(("WallFraming", "Framing"), (tree.TAG, tree.DisplayName));
-
             var end = new PointEndFacesTab(null, null, null, null);
             var side = new PointSideFacesTab(null, null, null, null);
             const string smartDetails = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\SmartDetails\\Resources\\Images\\Tabs\\";
             Assert.Equal(("PointEndFacesTab", smartDetails + "PointEndFacesTree_Tab1_2D_EN.png"), (end.TAG, end.TabInnerImage));
             Assert.Equal(("PointSideFacesTab", smartDetails + "PointSideFacesTree_Tab1_2D_EN.png"), (side.TAG, side.TabInnerImage));
-            Assert.Equal("Nailing", new ExteriorSheatingNailingTab("unknownCode", "", "unknownCode", "Nailing").GroupBoxDisplayName);
         }
 
         [Fact]

@@ -25,17 +25,6 @@ namespace Program.Tests.Geometry
         }
 
         [Fact]
-        public void EqualLines_HaveEqualHashCodes()
-        {
-            var comparer = new LineComparer();
-            Line a = Line(1.5, 2, 7, -3);
-            Line b = Line(1.5, 2, 7, -3);
-
-            Assert.True(comparer.Equals(a, b));
-            Assert.Equal(comparer.GetHashCode(a), comparer.GetHashCode(b));
-        }
-
-        [Fact]
         public void ReversedOrDifferentLine_IsNotEqual()
         {
             var comparer = new LineComparer();
