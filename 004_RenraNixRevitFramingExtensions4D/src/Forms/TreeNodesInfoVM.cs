@@ -241,7 +241,7 @@ namespace RenraNix.Revit.FramingExtensions4D.Forms
         private TreeNodeInfoVM _windowFraming = new TreeNodeInfoVM(FramingLocalizationUtils.GetString("globalCaptionWindowFraming"), 
             "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png",
             TreeRpxEnum.WindowFraming.ToString(), previewImageResourceName:
-            "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png");
+            TreeRpxEnum.OpeningFrame.ToString());
 
         private TreeNodeInfoVM _doorFraming = new TreeNodeInfoVM(FramingLocalizationUtils.GetString("globalCaptionDoorFraming"), 
             "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Door_Framing.png",
