@@ -95,6 +95,8 @@ namespace RenraNix.Utilities.ColorUtilities
 
                 switch (i)
                 {
+                    // H = 1 gives i = 6, the same hue as H = 0.
+                    case 6:
                     case 0:
                         r = q;
                         g = t;
@@ -130,8 +132,7 @@ namespace RenraNix.Utilities.ColorUtilities
                         g = p;
                         b = y;
                         break;
-                    // Only H = 1 lands here (i = 6), leaving the channels as set by the sector-0
-                    // start values, that is grey at L.
+                    // Only an H outside 0..1 can land here; the channels then stay grey at L.
                     default:
                         break;
                 }
