@@ -275,20 +275,19 @@ namespace RenraNix.Utilities.AppDomainUtils
             if (!System.IO.Directory.Exists(folder))
             {
                 System.IO.Directory.CreateDirectory(folder);
-                string[] strArray = FileName.Split('\\');
-                string str = Folder;
-                for (int index1 = 0; index1 <= strArray.Length - 2; ++index1)
+            }
+            string[] strArray = FileName.Split('\\');
+            string str = Folder;
+            for (int index1 = 0; index1 <= strArray.Length - 2; ++index1)
+            {
+                string[] strArray1 = strArray;
+                int index2 = index1;
+                string str1 = strArray1[index2];
+                str = str + "\\" + str1;
+                if (!System.IO.Directory.Exists(str))
                 {
-                    string[] strArray1 = strArray;
-                    int index2 = index1;
-                    string str1 = strArray1[index2];
-                    str = str + "\\" + str1;
-                    if (!System.IO.Directory.Exists(str))
-                    {
-                        System.IO.Directory.CreateDirectory(str);
-                    }
+                    System.IO.Directory.CreateDirectory(str);
                 }
-
             }
             #endregion create folder if not exist
             string strreturn = folder + "\\" + FileName;

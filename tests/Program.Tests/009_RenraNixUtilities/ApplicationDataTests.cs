@@ -71,6 +71,17 @@ namespace Program.Tests.Utilities
         }
 
         [Fact]
+        public void GetFileNameInFolder_CreatesTheSubfoldersOfTheNameInAnExistingFolder()
+        {
+            Directory.CreateDirectory(ProductFolder);
+
+            string path = GetFileNameInFolder("Sub\\a.xml", ProductFolder, FileExistsAction.None);
+
+            File.WriteAllText(path, "a");
+            Assert.True(File.Exists(Path.Combine(ProductFolder, "Sub", "a.xml")));
+        }
+
+        [Fact]
         public void DeserializeXml_MissingFile_IsNull()
         {
             Assert.Null(DeserializeXml(typeof(Settings), "missing.xml"));
