@@ -721,23 +721,26 @@ namespace RenraNix.Utilities.AppDomainUtils
 
         /// <summary>
         /// Moves a file inside the application data folder: copies it to the new name and deletes the old one.
+        /// Returns false when the copy or the delete fails; an existing file at the new name is
+        /// replaced only by a successful copy.
         /// </summary>
         /// <param name="pathOld"></param>
         /// <param name="pathNew"></param>
-        public static void RenameFile(string pathOld, string pathNew)
+        public static bool RenameFile(string pathOld, string pathNew)
         {
             try
             {
                 string oldPath = GetFileName(pathOld, false);
-                // true deletes an existing file at the target name first, since File.Copy without
-                // overwrite would throw.
-                string newPath = GetFileName(pathNew, true);
-                File.Copy(oldPath, newPath);
+                // An existing file at the target name is overwritten by the copy, so it is kept
+                // when the copy fails.
+                string newPath = GetFileName(pathNew, false);
+                File.Copy(oldPath, newPath, true);
                 File.Delete(oldPath);
+                return true;
             }
             catch (Exception)
             {
-
+                return false;
             }
         }
 
@@ -801,10 +804,10 @@ namespace RenraNix.Utilities.AppDomainUtils
         /// </summary>
         public static string CopyFile2IsolatedStorage(string sourceFullFileName, string destinationFileName)
         {
-            string oFileNameNew = GetFileName(destinationFileName, true);
+            string oFileNameNew = GetFileName(destinationFileName, false);
             try
             {
-                File.Copy(sourceFullFileName, oFileNameNew);
+                File.Copy(sourceFullFileName, oFileNameNew, true);
                 return oFileNameNew;
             }
             catch

@@ -82,6 +82,21 @@ namespace Program.Tests.Utilities
         }
 
         [Fact]
+        public void RenameFile_ReplacesAnExistingTargetOnlyWhenTheCopySucceeds()
+        {
+            string target = Existing("b.xml");
+
+            Assert.False(RenameFile("missing.xml", "b.xml"));
+            Assert.Equal("", CopyFile2IsolatedStorage(GetFilePath("missing.xml"), "b.xml"));
+            Assert.Equal("b.xml", File.ReadAllText(target));
+
+            string source = Existing("a.xml");
+            Assert.True(RenameFile("a.xml", "b.xml"));
+            Assert.Equal("a.xml", File.ReadAllText(target));
+            Assert.False(File.Exists(source));
+        }
+
+        [Fact]
         public void DeserializeXml_MissingFile_IsNull()
         {
             Assert.Null(DeserializeXml(typeof(Settings), "missing.xml"));
