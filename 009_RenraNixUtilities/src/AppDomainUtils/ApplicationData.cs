@@ -685,7 +685,8 @@ namespace RenraNix.Utilities.AppDomainUtils
         }
 
         /// <summary>
-        /// Same as DeserializeXml but any exception, including a failed parse, gives null.
+        /// Same as DeserializeXml but, with catchExceptions, any exception, including a failed
+        /// parse, gives null.
         /// </summary>
         public static object DeserializeXml(Type oSerializationClass, string sFileName, bool catchExceptions)
         {
@@ -698,7 +699,7 @@ namespace RenraNix.Utilities.AppDomainUtils
                 }
                 return null;
             }
-            catch (Exception)
+            catch (Exception) when (catchExceptions)
             {
                 return null;
             }
