@@ -38,14 +38,12 @@ namespace RenraNix.Utilities.AppDomainUtils
         public static string GetApplicationDataAndToolFolder()
         {
             string appDataPathIsolatedStorage = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
-            string ApplicationData_ProductG49 = Resources.ApplicationData_ProductG49;
-            string ApplicationData_SubProductG49 = Resources.ApplicationData_SubProductG49;
-            string tmp2 = ConfigAppDomain.GetValue("ApplicationData_ProductG49", ApplicationData_ProductG49);
-            string tmp3 = ConfigAppDomain.GetValue("ApplicationData_SubProductG49", ApplicationData_SubProductG49);
+            string productFolderName = ConfigAppDomain.GetValue("ApplicationData_ProductG49", Resources.ApplicationData_ProductG49);
+            string subProductFolderName = ConfigAppDomain.GetValue("ApplicationData_SubProductG49", Resources.ApplicationData_SubProductG49);
             // A value under the _HACK key overrides the sub-product folder chosen on the line
             // above.
-            tmp3 = ConfigAppDomain.GetValue("ApplicationData_SubProductG49_HACK", tmp3);
-            string toolNameFolderName = System.IO.Path.Combine(tmp2, tmp3);
+            subProductFolderName = ConfigAppDomain.GetValue("ApplicationData_SubProductG49_HACK", subProductFolderName);
+            string toolNameFolderName = System.IO.Path.Combine(productFolderName, subProductFolderName);
 
             return System.IO.Path.Combine(appDataPathIsolatedStorage, toolNameFolderName);
         }
@@ -72,10 +70,8 @@ namespace RenraNix.Utilities.AppDomainUtils
         public static string GetApplicationDataAndToolFolder(string toolName, bool createIfNotExist = false)
         {
             string appDataPathIsolatedStorage = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
-            string ApplicationData_ProductG49 = Resources.ApplicationData_ProductG49;
-            string tmp2 = ConfigAppDomain.GetValue("ApplicationData_ProductG49", ApplicationData_ProductG49);
-            string tmp3 = toolName;
-            string toolNameFolderName = System.IO.Path.Combine(tmp2, tmp3);
+            string productFolderName = ConfigAppDomain.GetValue("ApplicationData_ProductG49", Resources.ApplicationData_ProductG49);
+            string toolNameFolderName = System.IO.Path.Combine(productFolderName, toolName);
             string finalFolder = System.IO.Path.Combine(appDataPathIsolatedStorage, toolNameFolderName);
 
             if (createIfNotExist)
@@ -100,10 +96,8 @@ namespace RenraNix.Utilities.AppDomainUtils
         public static string GetApplicationData()
         {
             string appDataPathIsolatedStorage = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
-            string ApplicationData_ProductG49 = Resources.ApplicationData_ProductG49;
-            string tmp2 = ConfigAppDomain.GetValue("ApplicationData_ProductG49", ApplicationData_ProductG49);
-            string toolNameFolderName = System.IO.Path.Combine(appDataPathIsolatedStorage, tmp2);
-            return toolNameFolderName;
+            string productFolderName = ConfigAppDomain.GetValue("ApplicationData_ProductG49", Resources.ApplicationData_ProductG49);
+            return System.IO.Path.Combine(appDataPathIsolatedStorage, productFolderName);
         }
 
 
@@ -117,20 +111,18 @@ namespace RenraNix.Utilities.AppDomainUtils
             FileName = StringUtils.PrepareFileName(FileName);
 
             string appDataPathIsolatedStorage = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
-            string ApplicationData_ProductG49 = Resources.ApplicationData_ProductG49;
-            string ApplicationData_SubProductG49 = Resources.ApplicationData_SubProductG49;
 
-            string tmp2 = ConfigAppDomain.GetValue("ApplicationData_ProductG49", ApplicationData_ProductG49);
-            string tmp3 = ConfigAppDomain.GetValue("ApplicationData_SubProductG49", ApplicationData_SubProductG49);
+            string productFolderName = ConfigAppDomain.GetValue("ApplicationData_ProductG49", Resources.ApplicationData_ProductG49);
+            string subProductFolderName = ConfigAppDomain.GetValue("ApplicationData_SubProductG49", Resources.ApplicationData_SubProductG49);
             // Wood framing, CLT and documentation products read a separate static sub-product key,
             // though the _HACK key below still wins.
             if (ConfigAppDomain.IsWoodFramingCltOrSmartDocumentation())
             {
-                tmp3 = ConfigAppDomain.GetValue("ApplicationData_SubProductG49StaticFolder", ApplicationData_SubProductG49);
+                subProductFolderName = ConfigAppDomain.GetValue("ApplicationData_SubProductG49StaticFolder", Resources.ApplicationData_SubProductG49);
             }
-            tmp3 = ConfigAppDomain.GetValue("ApplicationData_SubProductG49_HACK", tmp3);
+            subProductFolderName = ConfigAppDomain.GetValue("ApplicationData_SubProductG49_HACK", subProductFolderName);
 
-            string toolNameFolderName = System.IO.Path.Combine(tmp2, tmp3);
+            string toolNameFolderName = System.IO.Path.Combine(productFolderName, subProductFolderName);
 
             #region чтоб список файлов не был безумно длинным. отображение файлов в папках
             // FileName may hold subfolders, such as "Sub\\a.xml"; they are moved into the folder
@@ -147,14 +139,14 @@ namespace RenraNix.Utilities.AppDomainUtils
             {
                 // Folders are created one level at a time from the application data root; the
                 // split expects backslash separators.
-                string[] strArray = toolNameFolderName.Split('\\');
-                string str = appDataPathIsolatedStorage;
-                foreach (string added_first_folder_name in strArray)
+                string[] folderNames = toolNameFolderName.Split('\\');
+                string folderPath = appDataPathIsolatedStorage;
+                foreach (string folderName in folderNames)
                 {
-                    str = System.IO.Path.Combine(str, added_first_folder_name);
-                    if (!System.IO.Directory.Exists(str))
+                    folderPath = System.IO.Path.Combine(folderPath, folderName);
+                    if (!System.IO.Directory.Exists(folderPath))
                     {
-                        System.IO.Directory.CreateDirectory(str);
+                        System.IO.Directory.CreateDirectory(folderPath);
                     }
                 }
 
@@ -186,8 +178,8 @@ namespace RenraNix.Utilities.AppDomainUtils
                                     // The index goes before the extension and is built from
                                     // FileName, so a subfolder in FileName is dropped from the
                                     // indexed name.
-                                    string tmp = System.IO.Path.GetFileNameWithoutExtension(FileName) + baseIndex.ToString() + System.IO.Path.GetExtension(FileName);
-                                    strreturn = System.IO.Path.Combine(folder, tmp);
+                                    string indexedFileName = System.IO.Path.GetFileNameWithoutExtension(FileName) + baseIndex.ToString() + System.IO.Path.GetExtension(FileName);
+                                    strreturn = System.IO.Path.Combine(folder, indexedFileName);
                                     baseIndex++;
                                 } while (System.IO.File.Exists(strreturn));
                             }
@@ -200,8 +192,8 @@ namespace RenraNix.Utilities.AppDomainUtils
                             int baseIndex = 1;
                             do
                             {
-                                string tmp = System.IO.Path.GetFileNameWithoutExtension(FileName) + baseIndex.ToString() + System.IO.Path.GetExtension(FileName);
-                                strreturn = System.IO.Path.Combine(folder, tmp);
+                                string indexedFileName = System.IO.Path.GetFileNameWithoutExtension(FileName) + baseIndex.ToString() + System.IO.Path.GetExtension(FileName);
+                                strreturn = System.IO.Path.Combine(folder, indexedFileName);
                                 baseIndex++;
                             } while (System.IO.File.Exists(strreturn));
 
@@ -228,17 +220,14 @@ namespace RenraNix.Utilities.AppDomainUtils
             #region create folder if not exist
             if (!System.IO.Directory.Exists(folder))
             {
-                string[] strArray = Folder.Split('\\');
-                string str = appDataPathIsolatedStorage;
-                for (int index1 = 0; index1 <= strArray.Length - 1; ++index1)
+                string[] folderNames = Folder.Split('\\');
+                string folderPath = appDataPathIsolatedStorage;
+                for (int index = 0; index <= folderNames.Length - 1; ++index)
                 {
-                    string[] strArray1 = strArray;
-                    int index2 = index1;
-                    string str1 = strArray1[index2];
-                    str = str + "\\" + str1;
-                    if (!System.IO.Directory.Exists(str))
+                    folderPath = folderPath + "\\" + folderNames[index];
+                    if (!System.IO.Directory.Exists(folderPath))
                     {
-                        System.IO.Directory.CreateDirectory(str);
+                        System.IO.Directory.CreateDirectory(folderPath);
                     }
                 }
 
@@ -276,17 +265,14 @@ namespace RenraNix.Utilities.AppDomainUtils
             {
                 System.IO.Directory.CreateDirectory(folder);
             }
-            string[] strArray = FileName.Split('\\');
-            string str = Folder;
-            for (int index1 = 0; index1 <= strArray.Length - 2; ++index1)
+            string[] folderNames = FileName.Split('\\');
+            string folderPath = Folder;
+            for (int index = 0; index <= folderNames.Length - 2; ++index)
             {
-                string[] strArray1 = strArray;
-                int index2 = index1;
-                string str1 = strArray1[index2];
-                str = str + "\\" + str1;
-                if (!System.IO.Directory.Exists(str))
+                folderPath = folderPath + "\\" + folderNames[index];
+                if (!System.IO.Directory.Exists(folderPath))
                 {
-                    System.IO.Directory.CreateDirectory(str);
+                    System.IO.Directory.CreateDirectory(folderPath);
                 }
             }
             #endregion create folder if not exist
@@ -311,8 +297,8 @@ namespace RenraNix.Utilities.AppDomainUtils
                                 int baseIndex = 1;
                                 do
                                 {
-                                    string tmp = System.IO.Path.GetFileNameWithoutExtension(FileName) + baseIndex.ToString() + System.IO.Path.GetExtension(FileName);
-                                    strreturn = System.IO.Path.Combine(folder, tmp);
+                                    string indexedFileName = System.IO.Path.GetFileNameWithoutExtension(FileName) + baseIndex.ToString() + System.IO.Path.GetExtension(FileName);
+                                    strreturn = System.IO.Path.Combine(folder, indexedFileName);
                                     baseIndex++;
                                 } while (System.IO.File.Exists(strreturn));
                             }
@@ -323,8 +309,8 @@ namespace RenraNix.Utilities.AppDomainUtils
                             int baseIndex = 1;
                             do
                             {
-                                string tmp = System.IO.Path.GetFileNameWithoutExtension(FileName) + baseIndex.ToString() + System.IO.Path.GetExtension(FileName);
-                                strreturn = System.IO.Path.Combine(folder, tmp);
+                                string indexedFileName = System.IO.Path.GetFileNameWithoutExtension(FileName) + baseIndex.ToString() + System.IO.Path.GetExtension(FileName);
+                                strreturn = System.IO.Path.Combine(folder, indexedFileName);
                                 baseIndex++;
                             } while (System.IO.File.Exists(strreturn));
 
@@ -344,11 +330,7 @@ namespace RenraNix.Utilities.AppDomainUtils
         /// </summary>
         public static string GetToolNameFolderName()
         {
-            string ApplicationData_ProductG49 = Resources.ApplicationData_ProductG49;
-
-            string ApplicationData_ProductG49_Com = ConfigAppDomain.GetValue("ApplicationData_ProductG49", ApplicationData_ProductG49);
-
-            return ApplicationData_ProductG49_Com;
+            return ConfigAppDomain.GetValue("ApplicationData_ProductG49", Resources.ApplicationData_ProductG49);
         }
 
         /// <summary>
@@ -360,17 +342,14 @@ namespace RenraNix.Utilities.AppDomainUtils
             #region create folder if not exist
             if (!System.IO.Directory.Exists(folder))
             {
-                string[] strArray = FolderName.Split('\\');
-                string str = Folder;
-                for (int index1 = 0; index1 <= strArray.Length - 1; ++index1)
+                string[] folderNames = FolderName.Split('\\');
+                string folderPath = Folder;
+                for (int index = 0; index <= folderNames.Length - 1; ++index)
                 {
-                    string[] strArray1 = strArray;
-                    int index2 = index1;
-                    string str1 = strArray1[index2];
-                    str = str + "\\" + str1;
-                    if (!System.IO.Directory.Exists(str))
+                    folderPath = folderPath + "\\" + folderNames[index];
+                    if (!System.IO.Directory.Exists(folderPath))
                     {
-                        System.IO.Directory.CreateDirectory(str);
+                        System.IO.Directory.CreateDirectory(folderPath);
                     }
                 }
 
@@ -385,9 +364,8 @@ namespace RenraNix.Utilities.AppDomainUtils
         public static string GetFileNameInToolsFolder(string FileName, FileExistsAction fileExistsAction)
         {
             string appDataPathIsolatedStorage = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
-            string ApplicationData_ProductG49 = Resources.ApplicationData_ProductG49;
-            string tmp2 = ConfigAppDomain.GetValue("ApplicationData_ProductG49", ApplicationData_ProductG49);
-            string toolNameFolderName = System.IO.Path.Combine(appDataPathIsolatedStorage, tmp2);
+            string productFolderName = ConfigAppDomain.GetValue("ApplicationData_ProductG49", Resources.ApplicationData_ProductG49);
+            string toolNameFolderName = System.IO.Path.Combine(appDataPathIsolatedStorage, productFolderName);
 
             // toolNameFolderName already starts with the rooted application data path, so
             // Path.Combine keeps only it and folder is the product folder.
@@ -395,17 +373,14 @@ namespace RenraNix.Utilities.AppDomainUtils
             #region create folder if not exist
             if (!System.IO.Directory.Exists(folder))
             {
-                string[] strArray = tmp2.Split('\\');
-                string str = appDataPathIsolatedStorage;
-                for (int index1 = 0; index1 <= strArray.Length - 1; ++index1)
+                string[] folderNames = productFolderName.Split('\\');
+                string folderPath = appDataPathIsolatedStorage;
+                for (int index = 0; index <= folderNames.Length - 1; ++index)
                 {
-                    string[] strArray1 = strArray;
-                    int index2 = index1;
-                    string str1 = strArray1[index2];
-                    str = str + "\\" + str1;
-                    if (!System.IO.Directory.Exists(str))
+                    folderPath = folderPath + "\\" + folderNames[index];
+                    if (!System.IO.Directory.Exists(folderPath))
                     {
-                        System.IO.Directory.CreateDirectory(str);
+                        System.IO.Directory.CreateDirectory(folderPath);
                     }
                 }
 
@@ -432,8 +407,8 @@ namespace RenraNix.Utilities.AppDomainUtils
                                 int baseIndex = 1;
                                 do
                                 {
-                                    string tmp = System.IO.Path.GetFileNameWithoutExtension(FileName) + baseIndex.ToString() + System.IO.Path.GetExtension(FileName);
-                                    strreturn = System.IO.Path.Combine(folder, tmp);
+                                    string indexedFileName = System.IO.Path.GetFileNameWithoutExtension(FileName) + baseIndex.ToString() + System.IO.Path.GetExtension(FileName);
+                                    strreturn = System.IO.Path.Combine(folder, indexedFileName);
                                     baseIndex++;
                                 } while (System.IO.File.Exists(strreturn));
                             }
@@ -444,8 +419,8 @@ namespace RenraNix.Utilities.AppDomainUtils
                             int baseIndex = 1;
                             do
                             {
-                                string tmp = System.IO.Path.GetFileNameWithoutExtension(FileName) + baseIndex.ToString() + System.IO.Path.GetExtension(FileName);
-                                strreturn = System.IO.Path.Combine(folder, tmp);
+                                string indexedFileName = System.IO.Path.GetFileNameWithoutExtension(FileName) + baseIndex.ToString() + System.IO.Path.GetExtension(FileName);
+                                strreturn = System.IO.Path.Combine(folder, indexedFileName);
                                 baseIndex++;
                             } while (System.IO.File.Exists(strreturn));
                         }
@@ -481,17 +456,14 @@ namespace RenraNix.Utilities.AppDomainUtils
             string folder = System.IO.Path.Combine(appDataPathIsolatedStorage, subProd); 
             if (!System.IO.Directory.Exists(folder))
             {
-                string[] strArray = subProd.Split('\\');
-                string str = appDataPathIsolatedStorage;
-                for (int index1 = 0; index1 <= strArray.Length - 1; ++index1)
+                string[] folderNames = subProd.Split('\\');
+                string folderPath = appDataPathIsolatedStorage;
+                for (int index = 0; index <= folderNames.Length - 1; ++index)
                 {
-                    string[] strArray1 = strArray;
-                    int index2 = index1;
-                    string str1 = strArray1[index2];
-                    str = str + "\\" + str1;
-                    if (!System.IO.Directory.Exists(str))
+                    folderPath = folderPath + "\\" + folderNames[index];
+                    if (!System.IO.Directory.Exists(folderPath))
                     {
-                        System.IO.Directory.CreateDirectory(str);
+                        System.IO.Directory.CreateDirectory(folderPath);
                     }
                 }
 
@@ -532,8 +504,7 @@ namespace RenraNix.Utilities.AppDomainUtils
         public static string GetFilePath(string sFileName, string productFolder, string subProductFolder)
         {
             string subProd = System.IO.Path.Combine(productFolder, subProductFolder);
-            string FileName = GetFullPath(System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData), subProd), sFileName, FileExistsAction.None);
-            return FileName;
+            return GetFullPath(System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData), subProd), sFileName, FileExistsAction.None);
         }
 
         /// <summary>
@@ -563,8 +534,8 @@ namespace RenraNix.Utilities.AppDomainUtils
                                 int baseIndex = 1;
                                 do
                                 {
-                                    string tmp = System.IO.Path.GetFileNameWithoutExtension(FileName) + baseIndex.ToString() + System.IO.Path.GetExtension(FileName);
-                                    strreturn = System.IO.Path.Combine(folder, tmp);
+                                    string indexedFileName = System.IO.Path.GetFileNameWithoutExtension(FileName) + baseIndex.ToString() + System.IO.Path.GetExtension(FileName);
+                                    strreturn = System.IO.Path.Combine(folder, indexedFileName);
                                     baseIndex++;
                                 } while (System.IO.File.Exists(strreturn));
                             }
@@ -575,8 +546,8 @@ namespace RenraNix.Utilities.AppDomainUtils
                             int baseIndex = 1;
                             do
                             {
-                                string tmp = System.IO.Path.GetFileNameWithoutExtension(FileName) + baseIndex.ToString() + System.IO.Path.GetExtension(FileName);
-                                strreturn = System.IO.Path.Combine(folder, tmp);
+                                string indexedFileName = System.IO.Path.GetFileNameWithoutExtension(FileName) + baseIndex.ToString() + System.IO.Path.GetExtension(FileName);
+                                strreturn = System.IO.Path.Combine(folder, indexedFileName);
                                 baseIndex++;
                             } while (System.IO.File.Exists(strreturn));
 
@@ -716,8 +687,7 @@ namespace RenraNix.Utilities.AppDomainUtils
 
         public static string GetFilePath(string sFileName)
         {
-            string mstrFileName = GetFileName(sFileName, false);
-            return mstrFileName;
+            return GetFileName(sFileName, false);
         }
 
         /// <summary>
