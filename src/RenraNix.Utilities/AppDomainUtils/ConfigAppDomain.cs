@@ -21,7 +21,7 @@ namespace RenraNix.Utilities.AppDomainUtils
         {
             // This key has no setter in this class; an empty string is returned until something
             // else stores it.
-            return GetValue("PelreLiaRevitBidExtentionsG49.LibraryPathFull", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsG49.LibraryPathFull", "");
         }
 
         public static void SetComponentLibaryPath(string path)
@@ -38,7 +38,7 @@ namespace RenraNix.Utilities.AppDomainUtils
 
         public static string GetComponentLibaryPath()
         {
-            return GetValue("PelreLiaRevitBidExtentionsG49.LibraryPath", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsG49.LibraryPath", "");
         }
 
         public static void SetComponentLibaryPathDomain(string path)
@@ -57,7 +57,7 @@ namespace RenraNix.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("RenraNix.Domain.LibraryPath", "").ToString();
+                return GetValue("RenraNix.Domain.LibraryPath", "");
             }
             catch
             {
@@ -70,7 +70,7 @@ namespace RenraNix.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("Ac.Domain.DataFolderPath", "").ToString();
+                return GetValue("Ac.Domain.DataFolderPath", "");
             }
             catch
             {
@@ -104,10 +104,10 @@ namespace RenraNix.Utilities.AppDomainUtils
         {
             try
             {
-                object s = AppDomain.CurrentDomain.GetData(code);
-                if (s != null)
+                object value = AppDomain.CurrentDomain.GetData(code);
+                if (value != null)
                 {
-                    return s.ToString();
+                    return value.ToString();
                 }
                 return defaulValue;
             }
@@ -197,7 +197,7 @@ namespace RenraNix.Utilities.AppDomainUtils
 
         public static string GetComponentDisplayName()
         {
-            return GetValue("PelreLiaRevitBidExtentionsG49.ComponentDisplayName", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsG49.ComponentDisplayName", "");
         }
 
         public static void SetActiveFunction(string value)
@@ -207,12 +207,12 @@ namespace RenraNix.Utilities.AppDomainUtils
 
         public static string GetActiveFunction()
         {
-            return GetValue("PelreLiaRevitBidExtentionsG49.ActiveFunction", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsG49.ActiveFunction", "");
         }
 
         public static string GetComponentName()
         {
-            return GetValue("PelreLiaRevitBidExtentionsG49.ComponentName", "tools4revit").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsG49.ComponentName", "tools4revit");
         }
 
         public static void SetDisplayVersion(string displayVersion)
@@ -222,7 +222,7 @@ namespace RenraNix.Utilities.AppDomainUtils
 
         public static string GetDisplayVersion()
         {
-            return GetValue("PelreLiaRevitBidExtentionsG49.DisplayVersion", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsG49.DisplayVersion", "");
         }
 
         public static void SetComponentProgramDataForlder(string programDataForlder)
@@ -232,7 +232,7 @@ namespace RenraNix.Utilities.AppDomainUtils
 
         public static string GetComponentProgramDataForlder()
         {
-            return GetValue("PelreLiaRevitBidExtentionsG49.ProgramDataForlder", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsG49.ProgramDataForlder", "");
         }
 
 
