@@ -19,10 +19,8 @@ namespace RenraNix.Geometry
             try
             {
                 // Include the sense of start point.
-                int code = ( CurveUtils.GetEndPoint( obj, 0 ).ToString()
+                return ( CurveUtils.GetEndPoint( obj, 0 ).ToString()
                     + CurveUtils.GetEndPoint( obj, 1 ).ToString() ).GetHashCode();
-
-                return code;
             }
             catch
             {

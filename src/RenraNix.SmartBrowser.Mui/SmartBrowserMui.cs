@@ -17,15 +17,13 @@ public static class SmartBrowserMui {
     {
         // Looks up translations in this library's assembly, not the caller's. Returns defaultValue
         // when no translation is found.
-        var result = Ac.Mui.Localization.GetString(
+        return Ac.Mui.Localization.GetString(
             assembly: Assembly.GetExecutingAssembly(),
             mlCode: mlCode,
             defaultValue: defaultValue,
             context: default,
             excludeMlCode: default,
             simple: default);
-
-        return result;
     }
 
     /// <summary>
@@ -34,7 +32,7 @@ public static class SmartBrowserMui {
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public static string GetString(string name, object[] arguments) {
         // Resolves the caller's assembly, so each caller reads its own translations.
-        var result = Ac.Mui.Localization.GetString(
+        return Ac.Mui.Localization.GetString(
             assembly: Assembly.GetCallingAssembly(),
             name: name,
             arguments: arguments,
@@ -42,8 +40,6 @@ public static class SmartBrowserMui {
             defaultValue: default,
             parameterAttribute: default,
             simple: default);
-	
-        return result;
     }
 
     public static void SetControlsText(System.Windows.Forms.Control container) {
