@@ -61,10 +61,8 @@ namespace RenraNix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig
 
         public bool IsEqaulTo(OpeningModel.Configurations.LayeredTypes.SerializedType commonTypeInfo)
         {
-            // Casting to object forces a reference null check, bypassing any == overload
-            // SerializedType may define. Same identity-only rule as the other overload: Width and
-            // Depth never take part.
-            return (object)commonTypeInfo != null && (commonTypeInfo.TypeName == TypeName && commonTypeInfo.TypeFamilyName == TypeFamilyName && commonTypeInfo.TypeUID == TypeUID);
+            // Same identity-only rule as the other overload: Width and Depth never take part.
+            return commonTypeInfo != null && (commonTypeInfo.TypeName == TypeName && commonTypeInfo.TypeFamilyName == TypeFamilyName && commonTypeInfo.TypeUID == TypeUID);
         }
 
 

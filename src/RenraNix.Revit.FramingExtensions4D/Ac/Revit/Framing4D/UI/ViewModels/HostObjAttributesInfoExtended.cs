@@ -39,7 +39,7 @@ namespace Ac.Revit.Framing4D.UI.ViewModels
             {
                 // Only wall types of the curtain kind show the curtain wall settings; all other
                 // host types hide them.
-                if ((FrameHostType as WallType) is WallType wt && wt.Kind == WallKind.Curtain) return Visibility.Visible;
+                if (FrameHostType is WallType wt && wt.Kind == WallKind.Curtain) return Visibility.Visible;
                 return Visibility.Collapsed;
             }
         }
