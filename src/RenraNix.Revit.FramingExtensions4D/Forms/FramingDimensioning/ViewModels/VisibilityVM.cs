@@ -65,19 +65,18 @@ namespace RenraNix.Revit.FramingExtensions4D.Forms.FramingDimensioning.ViewModel
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(name));
         }
 
-        bool _isMainGeomentryFrontEnabled = true;
+        bool _isMainGeomentryFrontReadOnly = true;
 
         /// <summary>
-        /// The name says read-only, but the field behind it is named enabled; the value is true
-        /// whenever Side or Back is on.
+        /// True whenever Side or Back is on.
         /// </summary>
         [XmlIgnore]
         public bool IsMainGeomentryFrontReadOnly
         {
-            get { return _isMainGeomentryFrontEnabled; }
+            get { return _isMainGeomentryFrontReadOnly; }
             set
             {
-                _isMainGeomentryFrontEnabled = value;
+                _isMainGeomentryFrontReadOnly = value;
                 OnPropertyChanged(nameof(IsMainGeomentryFrontReadOnly));
             }
         }
