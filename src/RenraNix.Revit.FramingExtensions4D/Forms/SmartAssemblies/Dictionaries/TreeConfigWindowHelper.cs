@@ -19,7 +19,7 @@ namespace RenraNix.Revit.FramingExtensions4D.Forms.SmartAssemblies.Dictionaries
             var configTemplates = new ResourceDictionary() { Source = new Uri("pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\SmartAssemblies\\Templates.xaml", UriKind.RelativeOrAbsolute) };
             // Keys defined in more than one merged dictionary resolve to the one added last, so
             // the order of the Add calls below decides which template wins.
-            var r = new ResourceDictionary() { Source = new Uri("pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\SmartAssemblies\\ConfigTemplates.xaml", UriKind.RelativeOrAbsolute) };
+            var smartAssembliesConfigTemplates = new ResourceDictionary() { Source = new Uri("pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\SmartAssemblies\\ConfigTemplates.xaml", UriKind.RelativeOrAbsolute) };
 
             var partTabTemplates = new ResourceDictionary() { Source = new Uri("pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\View\\TabTemplates.xaml", UriKind.RelativeOrAbsolute) };
 
@@ -36,7 +36,7 @@ namespace RenraNix.Revit.FramingExtensions4D.Forms.SmartAssemblies.Dictionaries
             window.Resources.MergedDictionaries.Add(comboBoxResources);
             window.Resources.MergedDictionaries.Add(newHeaderResources);
             window.Resources.MergedDictionaries.Add(configTemplates);
-            window.Resources.MergedDictionaries.Add(r);
+            window.Resources.MergedDictionaries.Add(smartAssembliesConfigTemplates);
             window.Resources.MergedDictionaries.Add(partTabTemplates);
 
             window.Resources.MergedDictionaries.Add(customJoinVmTabTemplates);
