@@ -216,9 +216,9 @@ namespace RenraNix.Revit.FramingExtensions4D.Forms
                 // The enum name is used as a folder name. RoofFrame gives
                 // ...\Tree\RoofFrame\Noging.png and ...\Tree\RoofFrame\ContinuousNoging.png, so
                 // renaming an enum member breaks these icon paths.
-                var fts = ft.ToString();
-                _nogging.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\"+fts+"\\Noging.png";
-                _nogging2.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\"+fts+"\\ContinuousNoging.png";
+                var hostFolder = ft.ToString();
+                _nogging.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\"+hostFolder+"\\Noging.png";
+                _nogging2.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\"+hostFolder+"\\ContinuousNoging.png";
             }
         }
         
@@ -380,19 +380,19 @@ namespace RenraNix.Revit.FramingExtensions4D.Forms
             treeInfo.TConnection.IsVisible = false;
             treeInfo.VConnection.IsVisible = false;
             treeInfo.Ridge.DisplayName = FramingLocalizationUtils.GetString("globalCaptionRidgeStudFloor");
-            var fh = "Floor";
-            treeInfo.WallFraming.PreviewResourceImage = fh + treeInfo.WallFraming.PreviewResourceImage;
-            treeInfo.WindowFraming.PreviewResourceImage = fh + treeInfo.WindowFraming.PreviewResourceImage;
-            treeInfo.DoorFraming.PreviewResourceImage = fh + treeInfo.DoorFraming.PreviewResourceImage;
-            treeInfo.OpeningFraming.PreviewResourceImage = fh + treeInfo.OpeningFraming.PreviewResourceImage;
-            treeInfo.LConnection.PreviewResourceImage = fh + treeInfo.LConnection.PreviewResourceImage;
-            treeInfo.TConnection.PreviewResourceImage = fh + treeInfo.TConnection.PreviewResourceImage;
-            treeInfo.FConnection.PreviewResourceImage = fh + treeInfo.FConnection.PreviewResourceImage;
-            treeInfo.VConnection.PreviewResourceImage = fh + treeInfo.VConnection.PreviewResourceImage;
-            treeInfo.Ridge.PreviewResourceImage = fh + treeInfo.Ridge.PreviewResourceImage;
-            treeInfo.Nogging.PreviewResourceImage = fh + treeInfo.Nogging.PreviewResourceImage;
-            treeInfo.Nogging2.PreviewResourceImage = fh + treeInfo.Nogging2.PreviewResourceImage;
-            treeInfo.VerticalNogging.PreviewResourceImage = fh + treeInfo.VerticalNogging.PreviewResourceImage;
+            var hostPrefix = "Floor";
+            treeInfo.WallFraming.PreviewResourceImage = hostPrefix + treeInfo.WallFraming.PreviewResourceImage;
+            treeInfo.WindowFraming.PreviewResourceImage = hostPrefix + treeInfo.WindowFraming.PreviewResourceImage;
+            treeInfo.DoorFraming.PreviewResourceImage = hostPrefix + treeInfo.DoorFraming.PreviewResourceImage;
+            treeInfo.OpeningFraming.PreviewResourceImage = hostPrefix + treeInfo.OpeningFraming.PreviewResourceImage;
+            treeInfo.LConnection.PreviewResourceImage = hostPrefix + treeInfo.LConnection.PreviewResourceImage;
+            treeInfo.TConnection.PreviewResourceImage = hostPrefix + treeInfo.TConnection.PreviewResourceImage;
+            treeInfo.FConnection.PreviewResourceImage = hostPrefix + treeInfo.FConnection.PreviewResourceImage;
+            treeInfo.VConnection.PreviewResourceImage = hostPrefix + treeInfo.VConnection.PreviewResourceImage;
+            treeInfo.Ridge.PreviewResourceImage = hostPrefix + treeInfo.Ridge.PreviewResourceImage;
+            treeInfo.Nogging.PreviewResourceImage = hostPrefix + treeInfo.Nogging.PreviewResourceImage;
+            treeInfo.Nogging2.PreviewResourceImage = hostPrefix + treeInfo.Nogging2.PreviewResourceImage;
+            treeInfo.VerticalNogging.PreviewResourceImage = hostPrefix + treeInfo.VerticalNogging.PreviewResourceImage;
             // Brace keeps its unprefixed preview name "Bracing" on floors.
             treeInfo.Brace.PreviewResourceImage = treeInfo.Brace.PreviewResourceImage;
             return treeInfo;
@@ -441,19 +441,19 @@ namespace RenraNix.Revit.FramingExtensions4D.Forms
             treeInfo.TConnection.IsVisible = false;
             treeInfo.VConnection.IsVisible = false;
             treeInfo.Ridge.DisplayName = FramingLocalizationUtils.GetString("globalCaptionRidgeStudFloor");
-            var fh = "Roof";
-            treeInfo.WallFraming.PreviewResourceImage = fh + treeInfo.WallFraming.PreviewResourceImage;
-            treeInfo.WindowFraming.PreviewResourceImage = fh + treeInfo.WindowFraming.PreviewResourceImage;
-            treeInfo.DoorFraming.PreviewResourceImage = fh + treeInfo.DoorFraming.PreviewResourceImage;
-            treeInfo.OpeningFraming.PreviewResourceImage = fh + treeInfo.OpeningFraming.PreviewResourceImage;
-            treeInfo.LConnection.PreviewResourceImage = fh + treeInfo.LConnection.PreviewResourceImage;
-            treeInfo.TConnection.PreviewResourceImage = fh + treeInfo.TConnection.PreviewResourceImage;
-            treeInfo.FConnection.PreviewResourceImage = fh + treeInfo.FConnection.PreviewResourceImage;
-            treeInfo.VConnection.PreviewResourceImage = fh + treeInfo.VConnection.PreviewResourceImage;
-            treeInfo.Ridge.PreviewResourceImage = fh + treeInfo.Ridge.PreviewResourceImage;
-            treeInfo.Nogging.PreviewResourceImage = fh + treeInfo.Nogging.PreviewResourceImage;
-            treeInfo.Nogging2.PreviewResourceImage = fh + treeInfo.Nogging2.PreviewResourceImage;
-            treeInfo.VerticalNogging.PreviewResourceImage = fh + treeInfo.VerticalNogging.PreviewResourceImage;
+            var hostPrefix = "Roof";
+            treeInfo.WallFraming.PreviewResourceImage = hostPrefix + treeInfo.WallFraming.PreviewResourceImage;
+            treeInfo.WindowFraming.PreviewResourceImage = hostPrefix + treeInfo.WindowFraming.PreviewResourceImage;
+            treeInfo.DoorFraming.PreviewResourceImage = hostPrefix + treeInfo.DoorFraming.PreviewResourceImage;
+            treeInfo.OpeningFraming.PreviewResourceImage = hostPrefix + treeInfo.OpeningFraming.PreviewResourceImage;
+            treeInfo.LConnection.PreviewResourceImage = hostPrefix + treeInfo.LConnection.PreviewResourceImage;
+            treeInfo.TConnection.PreviewResourceImage = hostPrefix + treeInfo.TConnection.PreviewResourceImage;
+            treeInfo.FConnection.PreviewResourceImage = hostPrefix + treeInfo.FConnection.PreviewResourceImage;
+            treeInfo.VConnection.PreviewResourceImage = hostPrefix + treeInfo.VConnection.PreviewResourceImage;
+            treeInfo.Ridge.PreviewResourceImage = hostPrefix + treeInfo.Ridge.PreviewResourceImage;
+            treeInfo.Nogging.PreviewResourceImage = hostPrefix + treeInfo.Nogging.PreviewResourceImage;
+            treeInfo.Nogging2.PreviewResourceImage = hostPrefix + treeInfo.Nogging2.PreviewResourceImage;
+            treeInfo.VerticalNogging.PreviewResourceImage = hostPrefix + treeInfo.VerticalNogging.PreviewResourceImage;
             treeInfo.Brace.PreviewResourceImage = treeInfo.Brace.PreviewResourceImage;
             return treeInfo;
         }
@@ -598,34 +598,34 @@ namespace RenraNix.Revit.FramingExtensions4D.Forms
             treeInfo.VerticalNogging.DisplayName = FramingLocalizationUtils.GetString("globalCaptionVerticalSiding");
             if (ft != FrameHostType.WallFrame)
             {
-                var flSt = "Floor";
+                var hostName = "Floor";
                 if (ft == FrameHostType.RoofFrame)
                 {
-                    flSt = "Roof";
+                    hostName = "Roof";
                 }
-                treeInfo.CommonSettings.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + flSt + "_Flooring\\Common_Settings.png";
+                treeInfo.CommonSettings.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostName + "_Flooring\\Common_Settings.png";
                 treeInfo.CommonSettings.PreviewResourceImage = "FlooringWallFrame";
-                treeInfo.WallFraming.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + flSt + "_Flooring\\Wall_Framing.png";
-                treeInfo.WindowFraming.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + flSt + "_Flooring\\Window_Framing.png";
+                treeInfo.WallFraming.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostName + "_Flooring\\Wall_Framing.png";
+                treeInfo.WindowFraming.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostName + "_Flooring\\Window_Framing.png";
                 treeInfo.WindowFraming.PreviewResourceImage = "LogOpeningFrame";
-                treeInfo.DoorFraming.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + flSt + "_Flooring\\Door_Framing.png";
+                treeInfo.DoorFraming.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostName + "_Flooring\\Door_Framing.png";
                 treeInfo.DoorFraming.PreviewResourceImage = "LogOpeningFrame";
-                treeInfo.OpeningFraming.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + flSt + "_Flooring\\Opening_Framing.png";
+                treeInfo.OpeningFraming.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostName + "_Flooring\\Opening_Framing.png";
                 treeInfo.OpeningFraming.PreviewResourceImage = "LogOpeningFrame";
-                treeInfo.LConnection.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + flSt + "_Flooring\\L_Connections.png";
-                treeInfo.TConnection.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + flSt + "_Flooring\\T_Connections.png";
-                treeInfo.FConnection.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + flSt + "_Flooring\\Free_End_Connection.png";
-                treeInfo.VConnection.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + flSt + "_Flooring\\V_Connections.png";
-                treeInfo.Ridge.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + flSt + "_Flooring\\Ridge.png";
+                treeInfo.LConnection.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostName + "_Flooring\\L_Connections.png";
+                treeInfo.TConnection.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostName + "_Flooring\\T_Connections.png";
+                treeInfo.FConnection.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostName + "_Flooring\\Free_End_Connection.png";
+                treeInfo.VConnection.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostName + "_Flooring\\V_Connections.png";
+                treeInfo.Ridge.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostName + "_Flooring\\Ridge.png";
                 treeInfo.Nogging.PreviewResourceImage = "LogOpeningFrame";
                 // The flooring nogging nodes use the common settings icon of the flooring folder.
-                treeInfo.Nogging.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + flSt + "_Flooring\\Common_Settings.png";
+                treeInfo.Nogging.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostName + "_Flooring\\Common_Settings.png";
                 treeInfo.Nogging2.PreviewResourceImage = "LogOpeningFrame";
-                treeInfo.Nogging2.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + flSt + "_Flooring\\Common_Settings.png";
+                treeInfo.Nogging2.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostName + "_Flooring\\Common_Settings.png";
                 treeInfo.VerticalNogging.PreviewResourceImage = "LogOpeningFrame";
-                treeInfo.VerticalNogging.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + flSt + "_Flooring\\FLFlooring.png";
+                treeInfo.VerticalNogging.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostName + "_Flooring\\FLFlooring.png";
                 treeInfo.Nogging2.DisplayName = "Flooring";
-                treeInfo.Brace.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + flSt + "_Flooring\\Bracing.png";
+                treeInfo.Brace.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostName + "_Flooring\\Bracing.png";
                 treeInfo.CommonSettings.PreviewResourceImage = "FlooringWallFrame";
                 treeInfo.WallFraming.IsVisible = true;
                 treeInfo.WindowFraming.IsVisible = true;
@@ -648,9 +648,9 @@ namespace RenraNix.Revit.FramingExtensions4D.Forms
 
                 // Additional-element and cut-opening icons come from the plain "<Host>Frame"
                 // folder, not from "_Flooring", for example ...\Tree\RoofFrame\AddVer.png.
-                treeInfo.VerAdditionalElements.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + flSt + "Frame\\AddVer.png";
-                treeInfo.HorAdditionalElements.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + flSt + "Frame\\AddHor.png";
-                treeInfo.CutOpenings.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + flSt + "Frame\\CutOpenings.png";
+                treeInfo.VerAdditionalElements.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostName + "Frame\\AddVer.png";
+                treeInfo.HorAdditionalElements.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostName + "Frame\\AddHor.png";
+                treeInfo.CutOpenings.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostName + "Frame\\CutOpenings.png";
             }
             else
             {
@@ -733,27 +733,27 @@ namespace RenraNix.Revit.FramingExtensions4D.Forms
             treeInfo.VConnection.PreviewResourceImage = "BattenOpeningFrame";
             if (ft != FrameHostType.WallFrame)
             {
-                var flSt = "Floor";
+                var hostName = "Floor";
                 if (ft == FrameHostType.RoofFrame)
                 {
-                    flSt ="Roof";
+                    hostName ="Roof";
                 }
-                treeInfo.CommonSettings.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\"+flSt+"_Batten\\Common_Settings.png";
-                treeInfo.WallFraming.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + flSt + "_Batten\\Wall_Framing.png";
-                treeInfo.WindowFraming.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\"+flSt+"_Batten\\Window_Framing.png";
-                treeInfo.DoorFraming.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\"+flSt+"_Batten\\Door_Framing.png";
-                treeInfo.OpeningFraming.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\"+flSt+"_Batten\\Opening_Framing.png";
-                treeInfo.LConnection.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + flSt + "_Batten\\L_Connections.png";
-                treeInfo.TConnection.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + flSt + "_Batten\\T_Connections.png";
-                treeInfo.FConnection.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + flSt + "_Batten\\Free_End_Connection.png";
-                treeInfo.VConnection.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + flSt + "_Batten\\V_Connections.png";
-                treeInfo.Ridge.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + flSt + "_Batten\\Ridge.png";
-                treeInfo.Nogging.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\"+flSt+"_Batten\\Noging.png";
-                treeInfo.Nogging2.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\"+flSt+"_Batten\\Noging.png";
+                treeInfo.CommonSettings.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\"+hostName+"_Batten\\Common_Settings.png";
+                treeInfo.WallFraming.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostName + "_Batten\\Wall_Framing.png";
+                treeInfo.WindowFraming.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\"+hostName+"_Batten\\Window_Framing.png";
+                treeInfo.DoorFraming.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\"+hostName+"_Batten\\Door_Framing.png";
+                treeInfo.OpeningFraming.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\"+hostName+"_Batten\\Opening_Framing.png";
+                treeInfo.LConnection.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostName + "_Batten\\L_Connections.png";
+                treeInfo.TConnection.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostName + "_Batten\\T_Connections.png";
+                treeInfo.FConnection.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostName + "_Batten\\Free_End_Connection.png";
+                treeInfo.VConnection.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostName + "_Batten\\V_Connections.png";
+                treeInfo.Ridge.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostName + "_Batten\\Ridge.png";
+                treeInfo.Nogging.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\"+hostName+"_Batten\\Noging.png";
+                treeInfo.Nogging2.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\"+hostName+"_Batten\\Noging.png";
                 // Vertical nogging on a floor or roof uses the "<Host>Frame" folder rather than
                 // "_Batten".
-                treeInfo.VerticalNogging.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\"+flSt+"Frame\\ContinuousNoging.png";
-                treeInfo.Brace.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + flSt + "_Batten\\Bracing.png";
+                treeInfo.VerticalNogging.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\"+hostName+"Frame\\ContinuousNoging.png";
+                treeInfo.Brace.ResourceImage = "pack://application:,,,/RenraNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostName + "_Batten\\Bracing.png";
                 treeInfo.CommonSettings.PreviewResourceImage = "BattenWallFrame";
                 treeInfo.Nogging.DisplayName = "Batten";
                 treeInfo.LConnection.PreviewResourceImage = "BattenFreeEnd";
@@ -1374,11 +1374,11 @@ namespace RenraNix.Revit.FramingExtensions4D.Forms
             {
                 if(st != StudType.INVALID)
                 {
-                    var tabName1 = StudTypeUtilities.GetEnumName(st, ct, mt, tabTag);
+                    var studTypeName = StudTypeUtilities.GetEnumName(st, ct, mt, tabTag);
 
-                    if (!string.IsNullOrWhiteSpace(tabName1))
+                    if (!string.IsNullOrWhiteSpace(studTypeName))
                     {
-                        return tabName1;
+                        return studTypeName;
                     }
                 }
             }
